@@ -1,8 +1,4 @@
 using Agilent.SAPhysics.Interfaces;
-using Agilent.SAPhysics.Interfaces8;
-using Agilent.SAPhysics.Interfaces9;
-using Agilent.SAPhysics.Interfaces17;
-using Agilent.SAPhysics.Interfaces20;
 using System;
 
 using System.IO;

@@ -1,0 +1,7 @@
+namespace Agilent.Physics.AlignmentsList
+{
+	/// <summary>
+	/// Raised with the list that the request asked for.
+	/// </summary>
+	public delegate void CompleteHandler( object sender, AlignmentsListEventArgs e);
+}

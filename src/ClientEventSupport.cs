@@ -1,0 +1,9 @@
+namespace Agilent.Physics
+{
+	/// <summary>
+	/// The top level client of a request's events.
+	/// </summary>
+	public class ClientEventSupport
+	{
+	}
+}

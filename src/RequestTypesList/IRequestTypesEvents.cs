@@ -1,0 +1,10 @@
+namespace Agilent.Physics.RequestTypesList
+{
+	/// <summary>
+	/// The events of the RequestTypesList algorithm.
+	/// </summary>
+	public interface IRequestTypesEvents
+	{
+		event CompleteHandler Complete;
+	}
+}

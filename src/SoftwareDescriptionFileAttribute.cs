@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Names the software description file of an assembly.
+/// </summary>
+public class SoftwareDescriptionFileAttribute : Attribute
+{
+	public SoftwareDescriptionFileAttribute( string fileName)
+	{
+	}
+}

@@ -1,0 +1,4 @@
+namespace Agilent.Physics
+{
+	public delegate void WaitForTriggerEventHandler( object sender, WaitForTriggerEventArgs e);
+}

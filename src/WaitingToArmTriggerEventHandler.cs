@@ -1,0 +1,4 @@
+namespace Agilent.Physics
+{
+	public delegate void WaitingToArmTriggerEventHandler( object sender, WaitingToArmTriggerEventArgs e);
+}

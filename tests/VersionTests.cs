@@ -29,13 +29,13 @@ namespace Agilent.Physics.Tests
 
 			Assert.True( low < high);
 			Assert.True( high >= new Version( "1.10.0.0"));
-			Assert.False( low > low);
+			Assert.False( low > new Version( "1.2.0.9"));
 			Assert.True( low > none);
 			Assert.False( none > low);
 			Assert.True( none < low);
 			Assert.True( none == null);
 			Assert.True( low != none);
-			Assert.True( none <= none);
+			Assert.True( none <= (Version)null);
 		}
 	}
 }

@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using System.Net;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
+using Agilent.Physics.RequestTypesList;
+using Agilent.SAPhysics;
+using Xunit;
+
+namespace Agilent.Physics.Tests
+{
+	/// <summary>
+	/// Serves the stand-in server from a second application domain of this process, on a free
+	/// loopback port, and gives this domain a channel of its own for the callbacks.
+	/// </summary>
+	public class RemoteServer : IDisposable
+	{
+		private readonly AppDomain m_ServerDomain;
+		private readonly TcpChannel m_Channel;
+
+		public RemoteServer()
+		{
+			m_ServerDomain = AppDomain.CreateDomain( "server", null, AppDomain.CurrentDomain.SetupInformation);
+			m_ServerDomain.DoCallBack( Serve);
+			Port = (int)m_ServerDomain.GetData( "port");
+			m_Channel = LoopbackChannel();
+		}
+
+		public int Port { get; private set; }
+
+		private static void Serve()
+		{
+			TcpChannel channel = LoopbackChannel();
+			RemotingServices.Marshal( new PhysicsServer(), typeof( IPhysicsServer).ToString());
+			AppDomain.CurrentDomain.SetData( "port", new Uri( channel.GetUrlsForUri( "")[0]).Port);
+		}
+
+		private static TcpChannel LoopbackChannel()
+		{
+			BinaryServerFormatterSinkProvider formatter = new BinaryServerFormatterSinkProvider();
+			formatter.TypeFilterLevel = TypeFilterLevel.Full;
+			Hashtable properties = new Hashtable();
+			properties["port"] = 0;
+			properties["bindTo"] = IPAddress.Loopback.ToString();
+			TcpChannel channel = new TcpChannel( properties, null, formatter);
+			ChannelServices.RegisterChannel( channel, false);
+			return channel;
+		}
+
+		public void Dispose()
+		{
+			ChannelServices.UnregisterChannel( m_Channel);
+			AppDomain.Unload( m_ServerDomain);
+		}
+	}
+
+	public class RemoteTests : IClassFixture<RemoteServer>
+	{
+		private readonly RemoteServer m_Server;
+
+		public RemoteTests( RemoteServer server)
+		{
+			m_Server = server;
+		}
+
+		[Fact]
+		public void EventsComeBackOverTcpThroughTheShims()
+		{
+			PhysicsRequestFactory factory = new PhysicsRequestFactory( "localhost:" + m_Server.Port);
+			RequestTypesListRequest request = (RequestTypesListRequest)factory.ConstructRequest( "RequestTypesList");
+			Assert.True( RemotingServices.IsTransparentProxy( request.Algorithm));
+			request.RequestID = Guid.NewGuid();
+			Guid completedID = Guid.Empty;
+			string[] types = null;
+			Events events = new Events();
+			request.BaseComplete += PhysicsResultShim.Create( new BaseCompleteEventHandler( ( sender, e) => { completedID = e.RequestID; events.Add( "BaseComplete"); }));
+			request.Complete += RequestTypesListShim.Create( ( sender, e) => { types = e.ValidRequestsList; events.Add( "Complete"); });
+
+			request.Process();
+
+			Assert.Equal( new[] { "BaseComplete", "Complete" }, events.WaitFor( 2));
+			Assert.Equal( request.RequestID, completedID);
+			Assert.Contains( "MixerSetup", types);
+		}
+	}
+}

@@ -84,5 +84,20 @@ namespace Agilent.Physics.Tests
 			Assert.Equal( request.RequestID, completedID);
 			Assert.Contains( "MixerSetup", types);
 		}
+
+		[Fact]
+		public void JsonConnectionListsTheRequestTypes()
+		{
+			PhysicsRequestFactory factory = new PhysicsRequestFactory( "localhost:" + m_Server.Port, true);
+			RequestTypesListRequest request = (RequestTypesListRequest)factory.ConstructRequest( "RequestTypesList");
+			string[] types = null;
+			Events events = new Events();
+			request.Complete += RequestTypesListShim.Create( ( sender, e) => { types = e.ValidRequestsList; events.Add( "Complete"); });
+
+			request.Process();
+
+			Assert.Single( events.WaitFor( 1));
+			Assert.Contains( "Batch", types);
+		}
 	}
 }

@@ -112,6 +112,17 @@ namespace Agilent.Physics.Tests
 		}
 
 		[Fact]
+		public void ChangeParametersHandsTheParametersToTheAlgorithm()
+		{
+			PhysicsRequest request = (PhysicsRequest)m_Factory.ConstructRequest( "MixerSetup");
+			request.ChangeParameters();
+
+			IPhysicsParameters changed = ((Algorithm)request.Algorithm).Parameters;
+			Assert.Same( request.PhysicsParameters, changed);
+			Assert.Equal( request.PhysicsParameters.Guid, changed.Guid);
+		}
+
+		[Fact]
 		public void RequestInterfacesAreAnsweredByTheServer()
 		{
 			IPhysicsRequest batch = m_Factory.ConstructRequest( "Batch");

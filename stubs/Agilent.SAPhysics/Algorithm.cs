@@ -128,5 +128,13 @@ namespace Agilent.SAPhysics
 				handlers[guid] = changed as T;
 			}
 		}
+
+		/// <summary>
+		/// A served algorithm stays as long as its server does.
+		/// </summary>
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
 	}
 }

@@ -1040,14 +1040,26 @@ public class RequestTypesListRequest : PhysicsRequest
             // Locking on the request serializes add and remove. The handler itself is stored on
             // the algorithm, which must implement IRequestTypesEvents or the cast throws.
             Monitor.Enter(this);
-            ((IRequestTypesEvents)m_algorithm).Complete += value;
-            Monitor.Exit(this);
+            try
+            {
+                ((IRequestTypesEvents)m_algorithm).Complete += value;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
          remove
         {
             Monitor.Enter(this);
-            ((IRequestTypesEvents)m_algorithm).Complete -= value;
-            Monitor.Exit(this);
+            try
+            {
+                ((IRequestTypesEvents)m_algorithm).Complete -= value;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }
@@ -1285,15 +1297,27 @@ public class ParallelBatchRequest : PhysicsRequest, IParallelBatchParams, IParal
         add
         {
                     Monitor.Enter(m_eventLock);
-                    ((IParallelBatchEvents) m_algorithm).Complete += value;
-                    Monitor.Exit(m_eventLock); 
+                    try
+                    {
+                        ((IParallelBatchEvents) m_algorithm).Complete += value;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(m_eventLock);
+                    }
         }
 
         remove
         {
                     Monitor.Enter(m_eventLock);
-                    ((IParallelBatchEvents) m_algorithm).Complete -= value;
-                    Monitor.Exit(m_eventLock); 
+                    try
+                    {
+                        ((IParallelBatchEvents) m_algorithm).Complete -= value;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(m_eventLock);
+                    }
         }
     }
 
@@ -1486,15 +1510,27 @@ public class BatchRequest : PhysicsRequest, IBatchParams, IBatchEvents
         add
         {
             Monitor.Enter(m_eventLock);
-            ((IBatchEvents) m_algorithm).Complete += value;
-            Monitor.Exit(m_eventLock); 
+            try
+            {
+                ((IBatchEvents) m_algorithm).Complete += value;
+            }
+            finally
+            {
+                Monitor.Exit(m_eventLock);
+            }
         }
 
         remove
         {
             Monitor.Enter(m_eventLock);
-            ((IBatchEvents)m_algorithm).Complete -= value;
-            Monitor.Exit(m_eventLock); 
+            try
+            {
+                ((IBatchEvents)m_algorithm).Complete -= value;
+            }
+            finally
+            {
+                Monitor.Exit(m_eventLock);
+            }
         }
     }
 }
@@ -1622,14 +1658,26 @@ public class AlignmentsListRequest : PhysicsRequest, IAlignmentsListEvents
             // Locking on the request serializes add and remove. The handler is stored on the
             // algorithm, which must implement IAlignmentsListEvents or the cast throws.
             Monitor.Enter(this);
-            ((IAlignmentsListEvents)m_algorithm).Complete += value;
-            Monitor.Exit(this);
+            try
+            {
+                ((IAlignmentsListEvents)m_algorithm).Complete += value;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
          remove
         {
             Monitor.Enter(this);
-            ((IAlignmentsListEvents)m_algorithm).Complete -= value;
-            Monitor.Exit(this);
+            try
+            {
+                ((IAlignmentsListEvents)m_algorithm).Complete -= value;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }

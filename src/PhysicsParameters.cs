@@ -242,25 +242,30 @@ namespace Agilent.Physics
 			if (!File.Exists(filename))
 				throw new Exception(String.Format("{0} does not exist", filename));
 
-			// The reader is not closed if ParsePropertyFromString throws.
 			StreamReader reader = File.OpenText(filename);
-			string line;
-			while ((line = reader.ReadLine()) != null)
+			try
 			{
-				// Name=Value
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex( 
-					@"(?<name>.+)=(?<value>.+)",
-					System.Text.RegularExpressions.RegexOptions.IgnoreCase );
-				System.Text.RegularExpressions.Match m = r.Match( line);
-				if( m.Success)
+				string line;
+				while ((line = reader.ReadLine()) != null)
 				{
-					string name = m.Result( "${name}");
-					string value = m.Result( "${value}"); 
-					// Find the correct item based on the name
-					ParsePropertyFromString( name, value);
+					// Name=Value
+					System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex( 
+						@"(?<name>.+)=(?<value>.+)",
+						System.Text.RegularExpressions.RegexOptions.IgnoreCase );
+					System.Text.RegularExpressions.Match m = r.Match( line);
+					if( m.Success)
+					{
+						string name = m.Result( "${name}");
+						string value = m.Result( "${value}"); 
+						// Find the correct item based on the name
+						ParsePropertyFromString( name, value);
+					}
 				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 

@@ -158,7 +158,7 @@ namespace Agilent.Physics
 					// Clone parameters to clean up any SetAbortHandler
 					int retries = 0;
 					// Up to six attempts with a 2 ms pause after each failure; the sixth failure
-					// is rethrown, which resets its stack trace.
+					// is rethrown.
 					int maxRetries = 6;
 					do
 					{
@@ -170,10 +170,10 @@ namespace Agilent.Physics
 							retries = maxRetries;
 
 						}
-						catch(Exception ex)
+						catch(Exception)
 						{
 							if (retries == maxRetries-1)
-								throw ex;
+								throw;
 
 							Thread.Sleep(2);
 							retries += 1;
@@ -259,8 +259,14 @@ namespace Agilent.Physics
                 // FileMode.Create overwrites an existing file; a null or empty name is ignored
                 // without error.
                 StreamWriter writer = new StreamWriter(new FileStream(filename, FileMode.Create));
-                writer.WriteLine(ToString());
-                writer.Close();
+                try
+                {
+                    writer.WriteLine(ToString());
+                }
+                finally
+                {
+                    writer.Close();
+                }
             }
 
 
@@ -272,23 +278,29 @@ namespace Agilent.Physics
 				throw new Exception(String.Format("{0} does not exist", filename));
 
 			StreamReader reader = File.OpenText(filename);
-			string line;
-			while ((line = reader.ReadLine()) != null)
+			try
 			{
-				// Name=Value
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex( 
-					@"(?<name>.+)=(?<value>.*)",
-					System.Text.RegularExpressions.RegexOptions.IgnoreCase );
-				System.Text.RegularExpressions.Match m = r.Match( line);
-				if( m.Success)
+				string line;
+				while ((line = reader.ReadLine()) != null)
 				{
-					string name = m.Result( "${name}");
-					string value = m.Result( "${value}");
-					// Find the correct item based on the name
-					ParsePropertyFromString( name, value);
+					// Name=Value
+					System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex( 
+						@"(?<name>.+)=(?<value>.*)",
+						System.Text.RegularExpressions.RegexOptions.IgnoreCase );
+					System.Text.RegularExpressions.Match m = r.Match( line);
+					if( m.Success)
+					{
+						string name = m.Result( "${name}");
+						string value = m.Result( "${value}");
+						// Find the correct item based on the name
+						ParsePropertyFromString( name, value);
+					}
 				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		#endregion

@@ -44,6 +44,9 @@ namespace Agilent.Physics
 					}
 					
 					m_Algorithm = value;
+					// A new algorithm answers for itself: earlier answers and the serializer style go.
+					m_ServerAvaliable.Clear();
+					m_NewStyleAlgorithmSerializer = false;
 					string newServerVersion = Algorithm.ServerVersion.Major.ToString() + "." + Algorithm.ServerVersion.Minor.ToString() + ".0.0";
 					serverParametersQualifiedName = m_Params.GetType().AssemblyQualifiedName.Replace(
 						m_ClientVersion, 
@@ -52,9 +55,6 @@ namespace Agilent.Physics
 					if(i5 != null)
 					{
 						string[] interfaces = i5.SupportedInterfaces(serverParametersQualifiedName);
-						// Only here is the cache cleared; changing to an algorithm without
-						// IPhysicsAlgorithm5 keeps earlier answers.
-						m_ServerAvaliable.Clear();
 
 						foreach( string s in interfaces)
 						{
@@ -67,6 +67,8 @@ namespace Agilent.Physics
 				{
 					m_Algorithm = value;
 					serverParametersQualifiedName = null;
+					m_ServerAvaliable.Clear();
+					m_NewStyleAlgorithmSerializer = false;
 				}
 			}
 		}
@@ -77,7 +79,8 @@ namespace Agilent.Physics
 			{
 				return (bool)m_ServerAvaliable[Parameters];
 			}
-			// With no algorithm every interface counts as supported, and that answer stays cached.
+			// With no algorithm every interface counts as supported, and that answer stays cached
+			// until an algorithm is set.
 			if( Algorithm == null ||
 				Algorithm.TypeInterfaceSupported( serverParametersQualifiedName, Parameters))
 			{

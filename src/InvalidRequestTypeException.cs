@@ -9,8 +9,15 @@ namespace Agilent.Physics
 	{
 		public InvalidRequestTypeException( string type)
 		{
-			// The text goes into a private field, not into Message, so Message stays the default.
 			m_message = "Exception: Request type \"" + type + "\" is not valid.";
+		}
+
+		/// <summary>
+		/// The text built when the exception was thrown.
+		/// </summary>
+		public override string Message
+		{
+			get{ return m_message;}
 		}
 
 		private string m_message;

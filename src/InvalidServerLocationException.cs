@@ -9,8 +9,15 @@ namespace Agilent.Physics
 	{
 		public InvalidServerLocationException( string url)
 		{
-			// Message is not set from this text; the base class default is used.
 			m_message = "Exception: Server location \"" + url + "\" is not valid.";
+		}
+
+		/// <summary>
+		/// The text built when the exception was thrown.
+		/// </summary>
+		public override string Message
+		{
+			get{ return m_message;}
 		}
 
 		private string m_message;

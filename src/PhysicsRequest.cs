@@ -231,14 +231,13 @@ namespace Agilent.Physics
 		{
 			try
 			{
-				// Any exception from the server is swallowed, so callers get no sign that the
-				// change failed.
+				// An exception from the server reaches the caller, as the change failed.
 				if(m_algorithm!=null)
 				m_algorithm.ChangeParameters(m_Parameters );
 			}
 			catch
 			{
-
+				throw;
 			}
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.Remoting;
 using Agilent.Physics.AlignmentsList;
 using Agilent.Physics.Batch;
 using Agilent.Physics.ParallelBatch;
@@ -20,6 +21,34 @@ namespace Agilent.Physics.Tests
 	{
 		private readonly PhysicsRequestFactory m_Factory = new PhysicsRequestFactory( new PhysicsServer());
 
+		/// <summary>
+		/// The algorithm of an older server: it has no IPhysicsAlgorithm5, supports no interface
+		/// it is asked of, and has lost its connection when parameters are changed.
+		/// </summary>
+		private class OldStyleAlgorithm : IPhysicsAlgorithm
+		{
+			public IVersion ServerVersion { get { return new Version( typeof( PhysicsServer).AssemblyQualifiedName); } }
+			public bool TypeInterfaceSupported( string providerType, string interfaceName) { return false; }
+			public void Schedule( object parameters, bool ASAP) { }
+			public void Abort( IPhysicsParameters parameters) { }
+			public void ChangeParameters( IPhysicsParameters parameters) { throw new RemotingException( "The connection to the server is lost."); }
+			public void AddBaseCompleteHandler( BaseCompleteEventHandler handler, Guid guid) { }
+			public void RemoveBaseCompleteHandler( BaseCompleteEventHandler handler, Guid guid) { }
+		}
+
+		/// <summary>
+		/// A factory that looks up a plugged-in request class.
+		/// </summary>
+		private class PluginFactory : PhysicsRequestFactory
+		{
+			public PluginFactory() : base( new PhysicsServer()) { }
+
+			public Type Find( string requestType)
+			{
+				return ConstructType( typeof( PhysicsServer).Assembly, requestType);
+			}
+		}
+
 		[Fact]
 		public void ConstructRequestMakesLocalAndServerTypes()
 		{
@@ -29,6 +58,7 @@ namespace Agilent.Physics.Tests
 			Assert.IsType<AlignmentsListRequest>( m_Factory.ConstructRequest( "AlignmentsList"));
 			Assert.IsType<MixerSetupRequest>( m_Factory.ConstructRequest( "MixerSetup", 2));
 			Assert.Null( m_Factory.ConstructRequest( "NoSuchType"));
+			Assert.Contains( "\"No.SuchRequest\"", Assert.Throws<InvalidRequestTypeException>( () => new PluginFactory().Find( "No.SuchRequest")).Message);
 		}
 
 		[Fact]
@@ -120,6 +150,7 @@ namespace Agilent.Physics.Tests
 			IPhysicsParameters changed = ((Algorithm)request.Algorithm).Parameters;
 			Assert.Same( request.PhysicsParameters, changed);
 			Assert.Equal( request.PhysicsParameters.Guid, changed.Guid);
+			Assert.Throws<RemotingException>( () => new RequestTypesListRequest( new OldStyleAlgorithm()).ChangeParameters());
 		}
 
 		[Fact]
@@ -134,6 +165,15 @@ namespace Agilent.Physics.Tests
 			Assert.True( checker.NewStyleAlgorithmSerialzer);
 			Assert.True( checker.TypeInterfaceSupported( typeof( IPhysicsParameters4).FullName));
 			Assert.False( checker.TypeInterfaceSupported( typeof( IBatchParams).FullName));
+
+			checker.Algorithm = new OldStyleAlgorithm();
+			Assert.False( checker.NewStyleAlgorithmSerialzer);
+			Assert.False( checker.TypeInterfaceSupported( typeof( IPhysicsParameters4).FullName));
+			checker.Algorithm = batch.PhysicsParameters.Algorithm;
+			Assert.False( checker.TypeInterfaceSupported( typeof( IBatchParams).FullName));
+			checker.Algorithm = null;
+			Assert.False( checker.NewStyleAlgorithmSerialzer);
+			Assert.True( checker.TypeInterfaceSupported( typeof( IBatchParams).FullName));
 		}
 
 		[Fact]

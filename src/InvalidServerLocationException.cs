@@ -13,7 +13,7 @@ namespace Agilent.Physics
 		}
 
 		/// <summary>
-		/// The text built when the exception was thrown.
+		/// The text that names the server location that is not valid.
 		/// </summary>
 		public override string Message
 		{

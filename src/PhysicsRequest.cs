@@ -229,16 +229,9 @@ namespace Agilent.Physics
 
 		public virtual void ChangeParameters()
 		{
-			try
-			{
-				// An exception from the server reaches the caller, as the change failed.
-				if(m_algorithm!=null)
-				m_algorithm.ChangeParameters(m_Parameters );
-			}
-			catch
-			{
-				throw;
-			}
+			// An exception from the server reaches the caller, as the change failed.
+			if(m_algorithm!=null)
+			m_algorithm.ChangeParameters(m_Parameters );
 		}
 
 		#endregion

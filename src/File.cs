@@ -595,27 +595,27 @@ public class PhysicsResultShim : System.MarshalByRefObject
     /// </summary>
     public static BaseCompleteEventHandler Create(BaseCompleteEventHandler target)
     {
-        return (BaseCompleteEventHandler)PhysicsResultShim1.Create(target);
+        return HandlerShim.Create(target);
     }
 
     public static WaitForTriggerEventHandler Create(WaitForTriggerEventHandler target)
     {
-        return (WaitForTriggerEventHandler)PhysicsResultShim1.Create(target);
+        return HandlerShim.Create(target);
     }
 
     public static System.EventHandler Create(System.EventHandler target)
     {
-        return (System.EventHandler)PhysicsResultShim1.Create(target);
+        return HandlerShim.Create(target);
     }
 
     public static WaitingToArmTriggerEventHandler Create(WaitingToArmTriggerEventHandler target)
     {
-        return (WaitingToArmTriggerEventHandler)PhysicsResultShim2.Create(target);
+        return HandlerShim.Create(target);
     }
 
     public static AbortCompleteEventHandler Create(AbortCompleteEventHandler target)
     {
-        return (AbortCompleteEventHandler)PhysicsResultShim2.Create(target);
+        return HandlerShim.Create(target);
     }
 }
 
@@ -1086,7 +1086,7 @@ public class RequestTypesListShim : PhysicsResultShim
     {
         // The returned delegate has the same type as the target, so it can be attached to the
         // Complete event in place of the handler.
-        return RequestTypesListShim1.Create(target);
+        return HandlerShim.Create(target);
     }
     #endregion
 }
@@ -1351,7 +1351,7 @@ public class EventShim : Agilent.Physics.PhysicsResultShim
     {
         // The returned delegate has the same type as the target, so it can be attached to the
         // Complete event in place of the handler.
-        return EventShim1.Create(target);
+        return HandlerShim.Create(target);
     }
     #endregion
 }
@@ -1561,7 +1561,7 @@ public class EventShim : Agilent.Physics.PhysicsResultShim
     {
         // The returned delegate has the same type as the target, so it can be attached to the
         // Complete event in place of the handler.
-        return EventShim1.Create(target);
+        return HandlerShim.Create(target);
     }
     #endregion
 }
@@ -1704,7 +1704,7 @@ public class AlignmentsListShim : PhysicsResultShim
     {
         // The returned delegate has the same type as the target, so it can be attached to the
         // Complete event in place of the handler.
-        return AlignmentsListShim1.Create(target);
+        return HandlerShim.Create(target);
     }
     #endregion
 }

@@ -16,7 +16,7 @@ namespace Agilent.Physics
 		/// Caches interface name to availability, so each interface is asked of the server only
 		/// once per algorithm.
 		/// </summary>
-		private Hashtable m_ServerAvaliable;
+		private Hashtable m_ServerAvailable;
 		private object m_Params;
 		private string m_ClientVersion;
 		private bool m_NewStyleAlgorithmSerializer;
@@ -45,7 +45,7 @@ namespace Agilent.Physics
 					
 					m_Algorithm = value;
 					// A new algorithm answers for itself: earlier answers and the serializer style go.
-					m_ServerAvaliable.Clear();
+					m_ServerAvailable.Clear();
 					m_NewStyleAlgorithmSerializer = false;
 					string newServerVersion = Algorithm.ServerVersion.Major.ToString() + "." + Algorithm.ServerVersion.Minor.ToString() + ".0.0";
 					serverParametersQualifiedName = m_Params.GetType().AssemblyQualifiedName.Replace(
@@ -58,7 +58,7 @@ namespace Agilent.Physics
 
 						foreach( string s in interfaces)
 						{
-							m_ServerAvaliable.Add( s, true);
+							m_ServerAvailable.Add( s, true);
 						}
 						m_NewStyleAlgorithmSerializer = true;
 					}
@@ -67,36 +67,36 @@ namespace Agilent.Physics
 				{
 					m_Algorithm = value;
 					serverParametersQualifiedName = null;
-					m_ServerAvaliable.Clear();
+					m_ServerAvailable.Clear();
 					m_NewStyleAlgorithmSerializer = false;
 				}
 			}
 		}
 
-		public bool TypeInterfaceSupported( string Parameters)
+		public bool TypeInterfaceSupported( string interfaceName)
 		{
-			if( m_ServerAvaliable.ContainsKey( Parameters))
+			if( m_ServerAvailable.ContainsKey( interfaceName))
 			{
-				return (bool)m_ServerAvaliable[Parameters];
+				return (bool)m_ServerAvailable[interfaceName];
 			}
 			// With no algorithm every interface counts as supported, and that answer stays cached
 			// until an algorithm is set.
 			if( Algorithm == null ||
-				Algorithm.TypeInterfaceSupported( serverParametersQualifiedName, Parameters))
+				Algorithm.TypeInterfaceSupported( serverParametersQualifiedName, interfaceName))
 			{
-				m_ServerAvaliable.Add( Parameters, true);
+				m_ServerAvailable.Add( interfaceName, true);
 				return true;
 			}
 			else
 			{
-				m_ServerAvaliable.Add( Parameters, false);
+				m_ServerAvailable.Add( interfaceName, false);
 				return false;
 			}
 		}
 
-		public CheckForInterface(IPhysicsAlgorithm Algorithme, IPhysicsParameters p)
+		public CheckForInterface(IPhysicsAlgorithm AlgorithmIn, IPhysicsParameters p)
 		{
-			Init( Algorithme, p, p.ClientVersion);
+			Init( AlgorithmIn, p, p.ClientVersion);
 		}
 
 		public CheckForInterface( IPhysicsAlgorithm AlgorithmIn, Object client, IVersion clientVersion)
@@ -108,7 +108,7 @@ namespace Agilent.Physics
 		private void Init( IPhysicsAlgorithm AlgorithmIn, Object paramIn, IVersion clientVersion)
 		{
 			m_NewStyleAlgorithmSerializer = false;
-			m_ServerAvaliable = new Hashtable();
+			m_ServerAvailable = new Hashtable();
 			m_Params = paramIn;
 			// Must be set before Algorithm, whose setter uses it to rewrite the type name.
 			m_ClientVersion = clientVersion.ToString();

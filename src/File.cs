@@ -84,7 +84,6 @@ public class PhysicsRequestFactory
         }
         catch (Exception ex)
         {
-            string msg = ex.Message;
             throw ex;
         }
 
@@ -142,7 +141,6 @@ public class PhysicsRequestFactory
         }
         catch (Exception ex)
         {
-            string msg = ex.Message;
             throw ex;
         }
     }
@@ -151,7 +149,7 @@ public class PhysicsRequestFactory
     {
         // The SAPhysics assembly is loaded once, on first use of this class. If the load fails,
         // the type initializer fails and every later use of PhysicsRequestFactory throws.
-        m_Assembly = Assembly.Load("Agilent.SAPhysics" + ",Version=" + "30.51.0.0" + ",Culture=neutral" + ",PublicKeyToken=" + "c782344a97c2d034");
+        m_requestAssembly = Assembly.Load("Agilent.SAPhysics" + ",Version=" + "30.51.0.0" + ",Culture=neutral" + ",PublicKeyToken=" + "c782344a97c2d034");
     }
 
 	/// <summary> Parses "hostname" and "port" from hostnameAndPort</summary>
@@ -209,8 +207,8 @@ public class PhysicsRequestFactory
 		{
 			// The server initializes the algorithm before the client class is resolved. If the
 			// class lookup then fails, the server-side algorithm has already been created.
-			IPhysicsAlgorithm m_physicsAlgorithm = m_server.InitializeAlgorithm(requestType, queue);
-			if (m_physicsAlgorithm == null)
+			IPhysicsAlgorithm algorithm = m_server.InitializeAlgorithm(requestType, queue);
+			if (algorithm == null)
 				throw new InvalidRequestTypeException(requestType);
 
             //
@@ -225,7 +223,7 @@ public class PhysicsRequestFactory
             }
             else
             {
-                expressionAssembly = m_Assembly;
+                expressionAssembly = m_requestAssembly;
             }
 
 			// The class name is "<assembly>.<folder>.<requestType>Request". For example "Batch"
@@ -240,16 +238,14 @@ public class PhysicsRequestFactory
 			requestName.Append(".");
 			requestName.Append(requestType);
 			requestName.Append("Request");
-			string s = requestName.ToString();
 
-			Type t = ConstructType(expressionAssembly, s);
-			physicsRequest = (IPhysicsRequest) ConstructRequestInstance(t, m_physicsAlgorithm);
+			Type t = ConstructType(expressionAssembly, requestName.ToString());
+			physicsRequest = (IPhysicsRequest) ConstructRequestInstance(t, algorithm);
 		}
-		catch (Exception ex) 
+		catch (Exception) 
 		{
 			// Get rid of the remoting exception
 			physicsRequest = null;
-			string msg = ex.Message;
 		}
 		return physicsRequest;
 	}
@@ -270,13 +266,13 @@ public class PhysicsRequestFactory
 
 			//
 			//	Build: <assembly>.Alignment.AlignmentRequest
-			StringBuilder requestName = new StringBuilder(m_Assembly.GetName().Name + ".");
+			StringBuilder requestName = new StringBuilder(m_requestAssembly.GetName().Name + ".");
 			// Every alignment type shares one client class,
 			// "<assembly>.Alignment.AlignmentRequest". The server-side algorithm is what
 			// distinguishes them.
 			string name = requestName.Append("Alignment").Append(".").Append("Alignment").Append("Request").ToString();
 
-			Type t = ConstructType(m_Assembly, name);
+			Type t = ConstructType(m_requestAssembly, name);
 
 			request = (IPhysicsRequest) ConstructRequestInstance(t, algorithm);
 
@@ -287,34 +283,32 @@ public class PhysicsRequestFactory
 			RequestDataTypeAttribute att = (RequestDataTypeAttribute)Attribute.GetCustomAttribute(algorithm.GetType(), typeof(RequestDataTypeAttribute));
 			if (att != null) 
 			{
-				String name2 = att.ClassName;
-				Type t2 = ConstructType(m_Assembly, name2);
-				object o2 = ConstructRequestInstance(t2);
+				Type dataType = ConstructType(m_requestAssembly, att.ClassName);
+				object data = ConstructRequestInstance(dataType);
 
 				PropertyInfo p = t.GetProperty("Data");
 				if (p != null)  
-				    p.SetValue(request, o2, null);  
+				    p.SetValue(request, data, null);  
 			}
 		}
-		catch (Exception ex) 
+		catch (Exception) 
 		{
 			// Get rid of the remoting exception
 			request = null;
-			string msg= ex.Message;
 		}
 		return request;
 	}
 
 	/// <summary> Construct allows expression types outside of this assembly.  Other classes
 	/// can be "plugged in" to this environment</summary>
-	protected Type ConstructType(Assembly expressionAssembly, string requestType) 
+	protected Type ConstructType(Assembly expressionAssembly, string expressionName) 
 	{
         Type[] types = expressionAssembly.GetExportedTypes();
 		bool found = false;
 		Type requestedType = null;
 
         // Replace Agilent with Keysight in expressionName and check both expressionName and alternateExpressionName.
-        string alternateExpressionName = Regex.Replace(requestType, "^Agilent", "Keysight");
+        string alternateExpressionName = Regex.Replace(expressionName, "^Agilent", "Keysight");
   
         // Only exported classes are checked, and the first exact full-name match wins. Interfaces,
         // structs and non-public types never match.
@@ -322,7 +316,7 @@ public class PhysicsRequestFactory
         {
             if (t.IsClass)
             {
-                if (t.ToString().Equals(requestType) || t.ToString().Equals(alternateExpressionName))
+                if (t.ToString().Equals(expressionName) || t.ToString().Equals(alternateExpressionName))
                 {
                     found = true;
                     requestedType = t;
@@ -333,7 +327,7 @@ public class PhysicsRequestFactory
         // A missing class surfaces as InvalidRequestTypeException carrying the name that was
         // searched for, not the alternate name.
         if (!found)
-            throw new InvalidRequestTypeException(requestType);
+            throw new InvalidRequestTypeException(expressionName);
 
 		return requestedType;
 	}
@@ -345,33 +339,23 @@ public class PhysicsRequestFactory
         // different signature fails in Invoke.
         Trace.Assert(cia.Length == 1, "There is only one constructors allowed in the Expression " + t);
 
-        ConstructorInfo t1;
-        t1 = cia[0];
-        ParameterInfo[] pia = t1.GetParameters();
-
-        object[] Params = new object[] { arg };
-        object t2 = (object)t1.Invoke(Params);
-        return t2;
+        return cia[0].Invoke(new object[] { arg });
     }
 	protected object ConstructRequestInstance(Type t) 
 	{
         // Only a public parameterless constructor is used. Without one this returns null rather
         // than throwing.
         ConstructorInfo c = t.GetConstructor(Type.EmptyTypes);
-        object t2;
 		if (c != null) 
 		{
-			ConstructorInfo t1 = c;
-			object[] Params = Type.EmptyTypes;
-			t2 = (object)t1.Invoke(Params);
-            return t2;
+			return c.Invoke(new object[0]);
         }
 		return null;
 	}
     private const int m_defaultPort = 3574;
     private Version m_serverVersion;
 	private IPhysicsServer m_server;
-    private static Assembly m_Assembly;
+    private static Assembly m_requestAssembly;
     private static Assembly m_physicsJsonAssembly;
 }
 }
@@ -783,9 +767,6 @@ public class Version : IVersion, ISerializable
         if (obj1.Build > obj2.Build) return true;
         if (obj1.Build < obj2.Build) return false;
         if (obj1.Revision > obj2.Revision) return true;
-
-        int o1Revision = obj1.Revision;
-        int o2Revision = obj2.Revision;
 
         return false;
     }

@@ -2,7 +2,6 @@ using Agilent.SAPhysics.Interfaces;
 using System;
 
 using System.IO;
-using System.IO.Ports;
 
 namespace Agilent.Physics
 {

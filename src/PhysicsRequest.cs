@@ -5,9 +5,6 @@ using System.Text.RegularExpressions;
 using Agilent.SAPhysics.Interfaces;
 using System.Net.NetworkInformation;
 
-using System.Security.AccessControl;
-using System.Security.Principal;
-
 namespace Agilent.Physics
 {
 	/// <summary>
@@ -198,11 +195,11 @@ namespace Agilent.Physics
 						m_algorithm.Abort( m_Parameters);
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
 					// Only socket errors reach the caller; any other failure from the server's
 					// Abort is discarded.
-					if (ex2 is System.Net.Sockets.SocketException)
+					if (ex is System.Net.Sockets.SocketException)
 						throw;
 				}
 			}

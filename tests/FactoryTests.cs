@@ -15,7 +15,7 @@ using Xunit;
 namespace Agilent.Physics.Tests
 {
 	/// <summary>
-	/// The factory's jobs, in-process through the stand-in server.
+	/// What the factory builds and runs, in-process through the stand-in server.
 	/// </summary>
 	public class FactoryTests
 	{
